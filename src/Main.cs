@@ -28,6 +28,8 @@ namespace BIG_Manager
         public Main()
         {
             InitializeComponent();
+            // Mono sizes the rename box by its text; this keeps the width the designer gives it.
+            mnutxtRename.TextBox.MinimumSize = new Size(400, 0);
         }
 
         #endregion
@@ -123,6 +125,8 @@ namespace BIG_Manager
             lstFiles.BeginUpdate();
             lstFiles.DataSource = null;
             lstFiles.Items.Clear();
+            // A new binding context, so that the list does not keep the position it had in the old list.
+            lstFiles.BindingContext = new BindingContext();
             lstFiles.DataSource = BIG4.EntryNames;
             lstFiles.EndUpdate();
         }
@@ -300,6 +304,7 @@ namespace BIG_Manager
         private void lstFiles_SelectedIndexChanged(object sender, EventArgs e)
         {
             lblFileInfo.Text = string.Empty;
+            pctPreview.Image = null;
 
             if (lstFiles.SelectedIndex > -1)
             {
@@ -325,6 +330,15 @@ namespace BIG_Manager
 
                     lblFileInfo.Text = str_FileInfo.ToString();
                     mnutxtRename.Text = curFile.virtualpath;
+
+                    byte[] data = BIG4.getBIG_EntryData(curFile);
+                    try
+                    {
+                        pctPreview.Image = Image.FromStream(new MemoryStream(curFile.isNew ? data : RefPack.decompressFile(data)));
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
         }
