@@ -11,8 +11,6 @@ namespace BIG_Manager
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Main());
         }
     }
