@@ -59,10 +59,9 @@ namespace Compress
                 int bestLength = 0, bestDistance = 0;
                 if (pos + 3 <= n)
                 {
-                    int hash = ((data[pos] << 8) ^ (data[pos + 1] << 4) ^ data[pos + 2]) & 0xFFFF;
                     int maxLength = Math.Min(1028, n - pos);
                     int tries = 64;
-                    for (int cand = head[hash]; cand >= 0 && pos - cand <= 131072 && tries-- > 0; cand = prev[cand])
+                    for (int cand = head[hash(data, pos)]; cand >= 0 && pos - cand <= 131072 && tries-- > 0; cand = prev[cand])
                     {
                         int length = 0;
                         while (length < maxLength && data[cand + length] == data[pos + length])
@@ -142,9 +141,16 @@ namespace Compress
         {
             if (pos + 3 > data.Length)
                 return;
-            int hash = ((data[pos] << 8) ^ (data[pos + 1] << 4) ^ data[pos + 2]) & 0xFFFF;
-            prev[pos] = head[hash];
-            head[hash] = pos;
+            prev[pos] = head[hash(data, pos)];
+            head[hash(data, pos)] = pos;
+        }
+
+        /// <summary>
+        /// Returns the hash-chain slot of the 3 bytes at the position.
+        /// </summary>
+        static int hash(byte[] data, int pos)
+        {
+            return ((data[pos] << 8) ^ (data[pos + 1] << 4) ^ data[pos + 2]) & 0xFFFF;
         }
     }
 }

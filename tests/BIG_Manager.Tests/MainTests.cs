@@ -42,7 +42,12 @@ namespace BIG_Manager.Tests
 
         private T field<T>(string name)
         {
-            return (T)typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            return field<T>(main, name);
+        }
+
+        private static T field<T>(Main form, string name)
+        {
+            return (T)typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         private void call(string method, params object[] args)
@@ -265,12 +270,11 @@ namespace BIG_Manager.Tests
             using (var next = new Main())
             {
                 next.Show();
-                Func<string, object> get = name => typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next);
-                Assert.True(((ToolStripMenuItem)get("mnuAsk")).Checked);
-                Assert.True(((ToolStripMenuItem)get("mnuPreviewZoomed")).Checked);
-                Assert.False(((ToolStripMenuItem)get("mnuPreviewNormal")).Checked);
-                Assert.Equal(PictureBoxSizeMode.Zoom, ((PictureBox)get("pctPreview")).SizeMode);
-                Assert.Equal(dir, ((FolderBrowserDialog)get("folderBrowserDialog")).SelectedPath);
+                Assert.True(field<ToolStripMenuItem>(next, "mnuAsk").Checked);
+                Assert.True(field<ToolStripMenuItem>(next, "mnuPreviewZoomed").Checked);
+                Assert.False(field<ToolStripMenuItem>(next, "mnuPreviewNormal").Checked);
+                Assert.Equal(PictureBoxSizeMode.Zoom, field<PictureBox>(next, "pctPreview").SizeMode);
+                Assert.Equal(dir, field<FolderBrowserDialog>(next, "folderBrowserDialog").SelectedPath);
             }
             Properties.Settings.Default.Reset();
         }
