@@ -225,21 +225,19 @@ namespace BIG_Manager
                         BIG4.clearFloaters(false);
                         DirectoryInfo dir = new DirectoryInfo(input.GetValue(0).ToString());
 
-                        if (dir.Extension.Equals(string.Empty))
+                        // Each dropped item is taken as a folder or a file by what it is on disk.
+                        for (int i = 0; i < input.Length; i++)
                         {
-                            for (int i = 0; i < input.Length; i++)
+                            dir = new DirectoryInfo(input.GetValue(i).ToString());
+                            if (dir.Exists)
                             {
-                                dir = new DirectoryInfo(input.GetValue(i).ToString());
                                 FileInfo[] files = dir.GetFiles("*.*", SearchOption.AllDirectories);
                                 for (int j = 0; j < files.Length; j++)
                                 {
                                     BIG4.Floaters.Add(new BIG_Entry(files[j].FullName));
                                 }
                             }
-                        }
-                        else
-                        {
-                            for (int i = 0; i < input.Length; i++)
+                            else
                             {
                                 BIG4.Floaters.Add(new BIG_Entry(input.GetValue(i).ToString()));
                             }
@@ -507,7 +505,8 @@ namespace BIG_Manager
                     {
                         FileStream fs;
                         BinaryWriter bw;
-                        string file = (string)lstFiles.SelectedValue;
+                        // Parent-folder parts are left out of the path, so that the file stays in the chosen folder.
+                        string file = string.Join("\\", ((string)lstFiles.SelectedValue).Split('\\', '/').Where(part => part != ".."));
                         string[] parts = file.Split('\\');
                         StringBuilder sb = new StringBuilder();
                         for (int i = 0; i < parts.Length - 1; i++)
@@ -518,7 +517,7 @@ namespace BIG_Manager
                         }
                         fs = new FileStream(folderBrowserDialog.SelectedPath + "\\" + file, FileMode.Create, FileAccess.Write);
                         bw = new BinaryWriter(fs);
-                        bw.Write(RefPack.decompressFile(BIG4.getBIG_EntryData(BIG4.getEntry(file))));
+                        bw.Write(RefPack.decompressFile(BIG4.getBIG_EntryData(BIG4.getEntry((string)lstFiles.SelectedValue))));
                         bw.Close();
                         fs.Close();
 
@@ -555,7 +554,8 @@ namespace BIG_Manager
                         {
                             if (!BIG4.isSecured(BIG4.EntryNames[i]))
                             {
-                                string file = BIG4.EntryNames[i];
+                                // Parent-folder parts are left out of the path, so that the file stays in the chosen folder.
+                                string file = string.Join("\\", BIG4.EntryNames[i].Split('\\', '/').Where(part => part != ".."));
                                 string[] parts = file.Split('\\');
                                 StringBuilder sb = new StringBuilder();
                                 for (int j = 0; j < parts.Length - 1; j++)
@@ -564,7 +564,7 @@ namespace BIG_Manager
                                 {
                                     Directory.CreateDirectory(folderBrowserDialog.SelectedPath + "\\" + sb.ToString());
                                 }
-                                fs = new FileStream(folderBrowserDialog.SelectedPath + "\\" + BIG4.EntryNames[i], FileMode.Create, FileAccess.Write);
+                                fs = new FileStream(folderBrowserDialog.SelectedPath + "\\" + file, FileMode.Create, FileAccess.Write);
                                 bw = new BinaryWriter(fs);
                                 bw.Write(RefPack.decompressFile(BIG4.getBIG_EntryData(BIG4.getEntry(BIG4.EntryNames[i]))));
                                 bw.Close();
@@ -651,13 +651,11 @@ namespace BIG_Manager
 
             if (str_filename == null)
             {
-                string[] parts = BIG4.filename.Split('.');
-                temp_filename = parts[0] + ".temp." + parts[1];
+                temp_filename = Path.ChangeExtension(BIG4.filename, ".temp" + Path.GetExtension(BIG4.filename));
             }
             else if (str_filename.Equals(BIG4.filename))
             {
-                string[] parts = BIG4.filename.Split('.');
-                temp_filename = parts[0] + ".temp." + parts[1];
+                temp_filename = Path.ChangeExtension(BIG4.filename, ".temp" + Path.GetExtension(BIG4.filename));
             }
             else
             {
@@ -695,7 +693,7 @@ namespace BIG_Manager
                 entry_filepaths_length += 8 + toCharArray(BIG4.Entries[i].virtualpath).Length;
             }
 
-            for (int i = 0; i < (entry_filepaths_length % 64); i++)
+            for (int i = 0; i < (64 - entry_filepaths_length % 64) % 64; i++)
             {
                 bw.Write('\0');
             }
@@ -726,7 +724,7 @@ namespace BIG_Manager
 
                 bw.Write(entry_data);
 
-                for (int j = 0; j < (BIG4.Entries[i].length % 64); j++)
+                for (int j = 0; j < (64 - BIG4.Entries[i].length % 64) % 64; j++)
                 {
                     bw.Write('\0');
                 }

@@ -39,9 +39,11 @@ namespace BIG_Manager
             startInfo.Start();
             // ExitCode and the result file are only valid once the process has exited.
             startInfo.WaitForExit();
+            int exitCode = startInfo.ExitCode;
+            startInfo.Dispose();
 
             // check exit code, return data if okay
-            if (startInfo.ExitCode == 0)
+            if (exitCode == 0)
             {
                 fileStream = new FileStream(inFile, FileMode.Open, FileAccess.Read);
                 var fileReader = new BinaryReader(fileStream);
@@ -85,9 +87,11 @@ namespace BIG_Manager
             // run process
             startInfo.Start();
             startInfo.WaitForExit();
+            int exitCode = startInfo.ExitCode;
+            startInfo.Dispose();
 
             // check exit code, return data if okay
-            if (startInfo.ExitCode == 0)
+            if (exitCode == 0)
             {
                 fileStream = new FileStream(inFile, FileMode.Open, FileAccess.Read);
                 var fileReader = new BinaryReader(fileStream);

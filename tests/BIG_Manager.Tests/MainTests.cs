@@ -169,6 +169,12 @@ namespace BIG_Manager.Tests
             answering(() => call("mnuExtractAll_Click", main, EventArgs.Empty));
             Assert.Equal(text, File.ReadAllBytes(Path.Combine(dir, "out", "data", "sub", "a.txt")));
             Assert.Equal(binary, File.ReadAllBytes(Path.Combine(dir, "out", "data", "b.bin")));
+
+            select("data\\b.bin");
+            field<ToolStripTextBox>("mnutxtRename").Text = "..\\up.bin";
+            call("mnuRename_Click", main, EventArgs.Empty);
+            answering(() => call("mnuExtractAll_Click", main, EventArgs.Empty));
+            Assert.Equal(binary, File.ReadAllBytes(Path.Combine(dir, "out", "up.bin")));
         }
 
         [Fact]
@@ -216,20 +222,20 @@ namespace BIG_Manager.Tests
         [Fact]
         public void droppedFilesReplaceEntriesOfTheSamePathAndCancelAddsNothing()
         {
-            string deep = writeFile(Path.Combine("in", "x", "a.txt"), repetitive(100));
-            string shallow = writeFile(Path.Combine("in", "b.txt"), repetitive(100));
+            string deep = writeFile(Path.Combine("in.d", "x.dir", "a.txt"), repetitive(100));
+            string shallow = writeFile(Path.Combine("in.d", "b.txt"), repetitive(100));
             drop(0, shallow);
             Assert.Equal(new[] { "Nothing Open" }, dialogs);
 
-            BIG4.newBIG(Path.Combine(dir, "new.big"));
-            drop(depth(shallow), deep, shallow);
+            BIG4.newBIG(Path.Combine(dir, "in.d", "new"));
+            drop(depth(shallow), Path.GetDirectoryName(deep), shallow);
             Assert.Equal(depth(shallow), maximumDirs);
             main.saveBIG(null);
             File.WriteAllBytes(shallow, repetitive(50));
             drop(depth(shallow), shallow);
             dropAnswering("Cancel", 0, deep);
 
-            Assert.Equal(new[] { "b.txt", "x\\a.txt" }, BIG4.EntryNames.OrderBy(n => n));
+            Assert.Equal(new[] { "b.txt", "x.dir\\a.txt" }, BIG4.EntryNames.OrderBy(n => n));
             main.saveBIG(null);
             Assert.Equal(2, BIG4.Entries.Count);
             Assert.Equal(repetitive(50), RefPack.decompressFile(BIG4.getBIG_EntryData(BIG4.getEntry("b.txt"))));
