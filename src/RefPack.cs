@@ -30,17 +30,17 @@ namespace BIG_Manager
             fileStream.Close();
 
             // prepare to launch external process, compress.exe
-            var startInfo = new Process();
-            startInfo.StartInfo.FileName = "compress.exe";
-            startInfo.StartInfo.Arguments = outFile + " " + inFile;
-            startInfo.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+            var process = new Process();
+            process.StartInfo.FileName = "compress.exe";
+            process.StartInfo.Arguments = outFile + " " + inFile;
+            process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
             // run process
-            startInfo.Start();
+            process.Start();
             // ExitCode and the result file are only valid once the process has exited.
-            startInfo.WaitForExit();
-            int exitCode = startInfo.ExitCode;
-            startInfo.Dispose();
+            process.WaitForExit();
+            int exitCode = process.ExitCode;
+            process.Dispose();
 
             // check exit code, return data if okay
             if (exitCode == 0)
@@ -79,16 +79,16 @@ namespace BIG_Manager
             fileStream.Close();
 
             // prepare to launch external process, decompress.exe
-            var startInfo = new Process();
-            startInfo.StartInfo.FileName = @"decompress.exe";
-            startInfo.StartInfo.Arguments = outFile + " " + inFile;
-            startInfo.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+            var process = new Process();
+            process.StartInfo.FileName = @"decompress.exe";
+            process.StartInfo.Arguments = outFile + " " + inFile;
+            process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
             // run process
-            startInfo.Start();
-            startInfo.WaitForExit();
-            int exitCode = startInfo.ExitCode;
-            startInfo.Dispose();
+            process.Start();
+            process.WaitForExit();
+            int exitCode = process.ExitCode;
+            process.Dispose();
 
             // check exit code, return data if okay
             if (exitCode == 0)
