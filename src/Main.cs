@@ -212,7 +212,7 @@ namespace BIG_Manager
         /// </summary>
         /// <param name="sender">The object that sent this event.</param>
         /// <param name="e">The event arguments that are associated with this event, this includes the event type.</param>
-        private void ltbFiles_DragDrop(object sender, DragEventArgs e)
+        private void lstFiles_DragDrop(object sender, DragEventArgs e)
         {
             if (BIG4.isOpen)
             {
@@ -286,7 +286,7 @@ namespace BIG_Manager
         /// </summary>
         /// <param name="sender">The object that sent this event.</param>
         /// <param name="e">The event arguments that are associated with this event, this includes the event type.</param>
-        private void ltbFiles_DragEnter(object sender, DragEventArgs e)
+        private void lstFiles_DragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
                 e.Effect = DragDropEffects.Copy;

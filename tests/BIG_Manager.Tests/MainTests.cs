@@ -107,7 +107,7 @@ namespace BIG_Manager.Tests
         private void dropAnswering(string answer, int remove, params string[] paths)
         {
             var data = new DataObject(DataFormats.FileDrop, paths);
-            answering(() => call("ltbFiles_DragDrop", main, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)), remove, answer);
+            answering(() => call("lstFiles_DragDrop", main, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)), remove, answer);
         }
 
         private void keyDown(Keys key)
