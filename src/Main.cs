@@ -307,8 +307,7 @@ namespace BIG_Manager
             if (lstFiles.SelectedIndex > -1)
             {
                 StringBuilder str_FileInfo = new StringBuilder();
-                BIG_Entry curFile = new BIG_Entry();
-                curFile = BIG4.getEntry((string)lstFiles.SelectedValue);
+                BIG_Entry curFile = BIG4.getEntry((string)lstFiles.SelectedValue);
 
                 if (curFile != null)
                 {
